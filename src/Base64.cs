@@ -27,11 +27,9 @@ using System.Text;
 	    {
 	        string source = string.Empty;
 	        System.Text.Encoding encode = System.Text.Encoding.UTF8;
-	        // Invalid Base64 throws here, outside the try, so the fallback to the input covers
-	        // only UTF-8 decoding.
-	        byte[] bytes = System.Convert.FromBase64String(result);
 	        try
 	        {
+	            byte[] bytes = System.Convert.FromBase64String(result);
                 source = encode.GetString(bytes);
 	        }
 	        catch

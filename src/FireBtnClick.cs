@@ -3,9 +3,9 @@ using UnityEngine;
 public class FireBtnClick : MonoBehaviour 
 {
 	/// <summary>
-	/// Starts out true until the first press or release arrives.
+	/// Starts out false: the fire button is not held until it is pressed.
 	/// </summary>
-	public static bool bPressedFireBtn = true;
+	public static bool bPressedFireBtn = false;
 	public void OnPress (bool isPressed)
 	{
           

@@ -86,8 +86,10 @@ public class Shop
             if (subCout > 0)
             {
                 PlayerRManager.player.setCoins(PlayerRManager.player.coins - subCout * price);
-                // Unlike the other branch, this assumes CommonUI.commonUIScript is set.
-                CommonUI.commonUIScript.UpdateCommon();
+                if (CommonUI.commonUIScript)
+                {
+                    CommonUI.commonUIScript.UpdateCommon();
+                }
 
                 return subCout;
             }

@@ -1,0 +1,9 @@
+public class GameR
+{
+	public static GameState gameState;
+
+	public static void SetGameState(GameState state)
+	{
+		gameState = state;
+	}
+}
