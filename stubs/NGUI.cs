@@ -16,7 +16,6 @@ public class UILabel : MonoBehaviour
 public class UITweener : MonoBehaviour
 {
     public float duration = 1f;
-    public bool forward = true;
 
     public void Play() => PlayForward();
 
@@ -28,7 +27,6 @@ public class UITweener : MonoBehaviour
 
     void Run(bool forward)
     {
-        this.forward = forward;
         Debug.Log(name + (forward ? " plays forward" : " plays in reverse") + " over " + duration + " s");
     }
 }

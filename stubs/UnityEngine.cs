@@ -35,10 +35,19 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        /// <summary>Calls methodName on this component once Time.time has moved on by time seconds.</summary>
+        /// <summary>
+        /// Calls methodName on this component once Time.time has moved on by time seconds, unless its
+        /// object has left the scene by then.
+        /// </summary>
         public void Invoke(string methodName, float time)
         {
-            Time.pending.Add((Time.time + time, () => GameObject.Call(this, methodName, null)));
+            Time.pending.Add((Time.time + time, () =>
+            {
+                if (GameObject.scene.Contains(gameObject))
+                {
+                    GameObject.Call(this, methodName, null);
+                }
+            }));
         }
     }
 

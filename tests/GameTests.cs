@@ -16,6 +16,7 @@ public class GameTests
     public GameTests()
     {
         Program.BuildScene();
+        GameR.SetGameState(GameState.MAP);
         AdmobAds.bShowAdmobIng = false;
         Application.loadedLevel = 0;
         Console.SetOut(log);
@@ -54,7 +55,6 @@ public class GameTests
     [Fact]
     public void BtnClick_WithoutCurrentButtonUsesItsOwnName_AndAStateWithoutCasePlaysOnlyTheSound()
     {
-        GameR.SetGameState(GameState.MAP);
         new GameObject("Back").AddComponent<BtnClick>().OnClick();
         Assert.Equal("Back", BtnClick.btnname);
         Assert.Contains("MapUI got Back", Lines());
@@ -162,18 +162,15 @@ public class GameTests
     public void ShowMessage_ShowsAndFadesIn_FadesBackTwoSecondsLater_HideEmptiesIt()
     {
         ShowMessage msg = ShowMessage.msg;
-        UITweener fade = msg.ta[0];
         msg.showMsg("hello");
         Assert.Equal("hello", msg.guiText.text);
         Assert.True(msg.msgPanel.activeSelf);
-        Assert.True(fade.forward);
-        Assert.Equal(0.5f, fade.duration);
+        Assert.Equal("MessagePanel plays forward over 0.5 s", Lines().Last());
 
         Program.Run("wait 1.5");
-        Assert.True(fade.forward);
+        Assert.Empty(Lines());
         Program.Run("wait 1");
-        Assert.False(fade.forward);
-        Assert.Equal(1f, fade.duration);
+        Assert.Equal(new[] { "MessagePanel plays in reverse over 1 s" }, Lines());
 
         msg.HideMsg();
         Assert.Equal("", msg.guiText.text);
