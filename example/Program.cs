@@ -58,7 +58,7 @@ public static class Program
         // The game prefab is an asset, not an object of the scene.
         gamePrefab = new GameObject("Game") { tag = "GamePlay" };
         GameObject.scene.Remove(gamePrefab);
-        Add<LoadGame>("LoadGame").game = gamePrefab.transform;
+        AddLoadGame();
         AddButton("Fire", null).button.AddComponent<FireBtnClick>();
 
         Send("Awake");
@@ -146,8 +146,7 @@ public static class Program
                     Console.WriteLine(Base64.DecodeBase64(arg));
                     break;
                 case "load":
-                    GameObject loader = new GameObject("LoadGame");
-                    loader.AddComponent<LoadGame>().game = gamePrefab.transform;
+                    GameObject loader = AddLoadGame();
                     loader.SendMessage("Awake");
                     loader.SendMessage("Start");
                     break;
@@ -163,6 +162,13 @@ public static class Program
     }
 
     static T Add<T>(string name) where T : Component => new GameObject(name).AddComponent<T>();
+
+    static GameObject AddLoadGame()
+    {
+        LoadGame loader = Add<LoadGame>("LoadGame");
+        loader.game = gamePrefab.transform;
+        return loader.gameObject;
+    }
 
     static (GameObject button, GameObject receiver) AddButton(string name, GameObject receiver)
     {

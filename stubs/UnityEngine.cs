@@ -112,14 +112,8 @@ namespace UnityEngine
             {
                 return;
             }
-            try
-            {
-                method.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
+            method.Invoke(component, BindingFlags.DoNotWrapExceptions, null,
+                method.GetParameters().Length == 0 ? null : new[] { value }, null);
         }
     }
 
