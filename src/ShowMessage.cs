@@ -33,6 +33,7 @@ public class ShowMessage : MonoBehaviour {
 			ta[i].Play();
 		}
 		// The panel stays active after fading out; only HideMsg deactivates it.
+		CancelInvoke("PlayAlphaBack");
 		Invoke("PlayAlphaBack",showTime-2);
 		
 		

@@ -41,13 +41,19 @@ namespace UnityEngine
         /// </summary>
         public void Invoke(string methodName, float time)
         {
-            Time.pending.Add((Time.time + time, () =>
+            Time.pending.Add((Time.time + time, this, methodName, () =>
             {
                 if (GameObject.scene.Contains(gameObject))
                 {
                     GameObject.Call(this, methodName, null);
                 }
             }));
+        }
+
+        /// <summary>Drops the Invoke calls of methodName on this component that have not run yet.</summary>
+        public void CancelInvoke(string methodName)
+        {
+            Time.pending.RemoveAll(p => p.owner == this && p.method == methodName);
         }
     }
 
@@ -119,7 +125,8 @@ namespace UnityEngine
 
     public static class Time
     {
-        internal static readonly List<(float due, Action call)> pending = new List<(float, Action)>();
+        internal static readonly List<(float due, MonoBehaviour owner, string method, Action call)> pending =
+            new List<(float, MonoBehaviour, string, Action)>();
 
         public static float time { get; private set; }
 
