@@ -20,7 +20,7 @@ public class Shop
 	public static int Buy(int count,int price)
 	{
 		// Also guards the division by price further down.
-		if(price <= 0f)
+		if(price <= 0)
 		{
 			return 0;
 		}
@@ -65,7 +65,7 @@ public class Shop
     /// </summary>
     public static int Buy2(int count, int price)
     {
-        if (price <= 0f)
+        if (price <= 0)
         {
             return 0;
         }
