@@ -41,13 +41,7 @@ namespace UnityEngine
         /// </summary>
         public void Invoke(string methodName, float time)
         {
-            Time.pending.Add((Time.time + time, this, methodName, () =>
-            {
-                if (GameObject.scene.Contains(gameObject))
-                {
-                    GameObject.Call(this, methodName, null);
-                }
-            }));
+            Time.pending.Add((Time.time + time, this, methodName));
         }
 
         /// <summary>Drops the Invoke calls of methodName on this component that have not run yet.</summary>
@@ -125,8 +119,8 @@ namespace UnityEngine
 
     public static class Time
     {
-        internal static readonly List<(float due, MonoBehaviour owner, string method, Action call)> pending =
-            new List<(float, MonoBehaviour, string, Action)>();
+        internal static readonly List<(float due, MonoBehaviour owner, string method)> pending =
+            new List<(float, MonoBehaviour, string)>();
 
         public static float time { get; private set; }
 
@@ -137,7 +131,10 @@ namespace UnityEngine
             foreach (var due in pending.Where(p => p.due <= time).OrderBy(p => p.due).ToList())
             {
                 pending.Remove(due);
-                due.call();
+                if (GameObject.scene.Contains(due.owner.gameObject))
+                {
+                    GameObject.Call(due.owner, due.method, null);
+                }
             }
         }
     }
